@@ -31,6 +31,8 @@ namespace AssemblyCmdX
         static void Main(string[] args)
         {
             Mutex mutex = null;
+            // assemblyName is the event source, so it is set before anything here can throw.
+            Initialize();
 
             try
             {
@@ -39,18 +41,13 @@ namespace AssemblyCmdX
                 // exits without doing anything.
                 mutex = new Mutex(true, Properties.Settings.Default.MutexName, out createdNew);
 
-                // Initialize runs only in the copy that owns the mutex, so a second copy never
-                // sets assemblyName.
                 if (createdNew)
                 {
-                    Initialize();
                     ShowAssemblies(args);
                 }
             }
             catch (Exception ex)
             {
-                // assemblyName is the event source, so an error raised before Initialize has run
-                // is logged without it.
                 EventLog.WriteEntry(assemblyName, ex.ToString(), EventLogEntryType.Error);
             }
             finally
@@ -134,22 +131,22 @@ namespace AssemblyCmdX
                             
                             // Each setting is changed only if it is currently off, and the flag
                             // records that. The finally block then turns back off only what this
-                            // run turned on. A missing registry key throws here, before the try,
-                            // and the exception reaches Main's log.
-                            if (!CacheViewerDisable.Instance.Value) 
-                            { 
-                                cacheViewerDisable = true;
-                                CacheViewerDisable.Instance.Value = true;
-                            }
-
-                            if (!ExplorerSeparateProcess.Instance.Value) 
-                            { 
-                                explorerSeparateProcess = true;
-                                ExplorerSeparateProcess.Instance.Value = true;
-                            }
-
+                            // run turned on. A missing registry key throws inside the try: its
+                            // message is shown, and what was already turned on is turned off again.
                             try
                             {
+                                if (!CacheViewerDisable.Instance.Value) 
+                                { 
+                                    cacheViewerDisable = true;
+                                    CacheViewerDisable.Instance.Value = true;
+                                }
+
+                                if (!ExplorerSeparateProcess.Instance.Value) 
+                                { 
+                                    explorerSeparateProcess = true;
+                                    ExplorerSeparateProcess.Instance.Value = true;
+                                }
+
                                 Process p = Process.Start(explorerPath, string.Format("{0},{1}", CmdSwitch.Explore, assemblyPath));
                                 // Both registry values must stay set until the spawned browser
                                 // exits, so the code blocks here before restoring them.
