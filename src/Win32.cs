@@ -22,6 +22,9 @@ namespace AssemblyCmdX
         [DllImport("user32.dll")]
         public static extern IntPtr FindWindowEx(IntPtr parent, IntPtr childAfter, string className, string windowName);
 
+        /// <summary>
+        /// Sends msg to the window and returns its answer; Program sends LVM_SETCOLUMNWIDTH.
+        /// </summary>
         [DllImport("user32.dll")]
         public static extern int SendMessage(IntPtr hWnd, uint msg, int wParam, int lParam);
     }
