@@ -97,7 +97,8 @@ int SendMessage(intptr_t hWnd, unsigned msg, int wParam, int lParam)
             cell = strchr(cell, '\t');
             if (cell) { cell++; }
         }
-        if (cell && (int)strcspn(cell, "\t") > width) { width = strcspn(cell, "\t"); }
+        int length = cell ? (int)strcspn(cell, "\t") : 0;
+        if (length > width) { width = length; }
     }
     fclose(f);
     if (wParam >= columns || !(f = open_window(hWnd, ".widths", "a"))) { return 0; }
