@@ -27,7 +27,7 @@ namespace AssemblyCmdX
 
         static string assemblyName;
 
-        [STAThreadAttribute]
+        [STAThread]
         static void Main(string[] args)
         {
             Mutex mutex = null;
